@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Drawing;
-using System.Windows.Media;
 using System.Windows;
-using System.Windows.Controls;
 
 using Infragistics;
 using Infragistics.Controls.Charts;
@@ -12,7 +10,6 @@ using Infragistics.Controls.Charts;
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design;
 using Infragistics.Win.DataVisualization.Design;
 using System.Drawing.Drawing2D;
-using Infragistics.Serialization;
 
 using Point = System.Drawing.Point;
 

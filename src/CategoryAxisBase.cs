@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Drawing;
 using System.Collections;
 using System.Collections.Generic;
 using Infragistics.Controls.Charts;

@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.Runtime.InteropServices;
 using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
 
 using Infragistics;
 using Infragistics.Controls.Charts;
@@ -13,7 +12,6 @@ using Infragistics.Controls.Charts;
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design;
 using Infragistics.Win.DataVisualization.Design;
 using System.Drawing.Drawing2D;
-using Infragistics.Serialization;
 
 
 

@@ -8,7 +8,6 @@ using Infragistics.Controls.Charts;
 
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design;
 using Infragistics.Win.DataVisualization.Design;
-using Infragistics.Serialization;
 
 
 

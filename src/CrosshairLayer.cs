@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Runtime.InteropServices;
 using System.Windows;
-using System.Windows.Controls;
 
 using Infragistics;
 using Infragistics.Controls.Charts;
@@ -12,7 +11,6 @@ using Infragistics.Controls.Charts;
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design;
 using Infragistics.Win.DataVisualization.Design;
 using System.Drawing.Drawing2D;
-using Infragistics.Serialization;
 
 
 
