@@ -137,7 +137,7 @@ namespace Infragistics.Win.DataVisualization
         {
             // The handler stays subscribed for the wrapper's lifetime and is never removed here,
             // so it is what drives the rebinding on viewer changes.
-            this.Implementation.PropertyUpdated += new PropertyUpdatedEventHandler(this.Implementation_PropertyUpdated);
+            this.Implementation.PropertyUpdated += new Infragistics.Controls.Charts.PropertyUpdatedEventHandler(this.Implementation_PropertyUpdated);
         }
         public double GetUnscaledValue(double scaledValue, ScalerParams p)
         {
@@ -183,7 +183,7 @@ namespace Infragistics.Win.DataVisualization
             // ItemsSource becomes null.
             this.SetDataBindingHelper(null, null, false);
         }
-        private void Implementation_PropertyUpdated(object sender, PropertyUpdatedEventArgs e)
+        private void Implementation_PropertyUpdated(object sender, Infragistics.Controls.Charts.PropertyUpdatedEventArgs e)
         {
             // When the axis is attached to a different series viewer, a bound axis rebinds with
             // forceUpdate so its items reach the new viewer. Unbound axes keep their ItemsSource

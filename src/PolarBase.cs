@@ -342,7 +342,7 @@ namespace Infragistics.Win.DataVisualization
         /// </returns>
         public bool CanUseAsRadiusAxis(Object axis)
         {
-            return _PolarBaseImplementation.CanUseAsRadiusAxis(axis);
+            return _PolarBaseImplementation.CanUseAsRadiusAxis(axis is Axis ? ((Axis)axis).Implementation : axis);
         }
 
         /// <summary>
@@ -353,7 +353,7 @@ namespace Infragistics.Win.DataVisualization
         /// </returns>
         public bool CanUseAsAngleAxis(Object axis)
         {
-            return _PolarBaseImplementation.CanUseAsAngleAxis(axis);
+            return _PolarBaseImplementation.CanUseAsAngleAxis(axis is Axis ? ((Axis)axis).Implementation : axis);
         }
         #endregion
 

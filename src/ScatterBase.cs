@@ -315,11 +315,11 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				return this._ScatterBaseImplementation.TrendLineType;
+				return (TrendLineType)this._ScatterBaseImplementation.TrendLineType;
 			}
 			set
 			{
-				this._ScatterBaseImplementation.TrendLineType = value;
+				this._ScatterBaseImplementation.TrendLineType = (Infragistics.Controls.Charts.TrendLineType)value;
 			}
 		}
 

@@ -70,9 +70,9 @@ namespace Infragistics.Win.DataVisualization
         /// </summary>
         public void Reset()        {
             // Each Reset call below writes through the matching setter, so the chart object gets
-            // its default too, and brush resets also clear the stored copy. DashArray has no call
-            // here, so dash settings survive a full reset.
+            // its default too, and brush resets also clear the stored copy.
             ResetBrush();
+            ResetDashArray();
             ResetDashCap();
             ResetEndCap();
             ResetLegendItemVisibility();
@@ -1263,6 +1263,7 @@ namespace Infragistics.Win.DataVisualization
 
                 if (_seriesPropertyChanged != null)
                 {
+                    Implementation.PropertyChanged -= RaiseSeriesPropertyChanged;
                     Implementation.PropertyChanged += RaiseSeriesPropertyChanged;
                 }
 			}
@@ -1294,6 +1295,7 @@ namespace Infragistics.Win.DataVisualization
                 // least one wrapper subscriber.
                 if (_seriesPropertyUpdated != null)
                 {
+                    Implementation.PropertyUpdated -= RaiseSeriesPropertyUpdated;
                     Implementation.PropertyUpdated += RaiseSeriesPropertyUpdated;
                 }
 			}

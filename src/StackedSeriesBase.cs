@@ -164,13 +164,14 @@ namespace Infragistics.Win.DataVisualization
 		public event StackedSeriesCreatedEventHandler SeriesCreated
 		{
 			// The engine event is wired when handlers exist and unhooked when the last one is
-			// removed. Each add with handlers present subscribes again, so the engine may hold
-			// RaiseStackedSeriesCreated more than once.
+			// removed. It is unhooked before each hook, so the engine holds
+			// RaiseStackedSeriesCreated once.
 			add
 			{
 				this._stackedSeriesCreated += value;
 				if (this._stackedSeriesCreated != null)
 				{
+					this.Implementation.SeriesCreated -= this.RaiseStackedSeriesCreated;
 					this.Implementation.SeriesCreated += this.RaiseStackedSeriesCreated;
 				}
 			}
