@@ -48,17 +48,19 @@ namespace Infragistics.Win.DataVisualization.Tests
 		}
 
 		[Fact]
-		public void AnUnsetAxisRangeFollowsTheDataAndASetOneMovesTheItems()
+		public void AnUnsetAxisRangeFollowsTheDataAndASetOneMovesTheMarkers()
 		{
 			var chart = new UltraDataChart { Width = 400, Height = 300 };
 			var data = Points();
 			var bubble = Bubble(chart, data);
 			Assert.Equal(50, bubble.YAxis.ActualMaximumValue);
-			// With the maximum at 90, item 3 (y 50) sits halfway up and item 4 (y 40) is nearer the top.
+			// With the maximum at 90, item 3 (y 50 of 10..90) is halfway down the 300 pixels.
 			bubble.YAxis.MaximumValue = 90;
-			Assert.Equal(4, bubble.GetItemIndex(new Point(0.9, 0.4)));
+			Rectangle marker = bubble.GetSeriesValueMarkerBoundingBox(new Point(0.75, 0.5));
+			Assert.Equal(150, marker.Top + marker.Height / 2);
 			bubble.YAxis.Reset();
-			Assert.Equal(3, bubble.GetItemIndex(new Point(0.9, 0.1)));
+			marker = bubble.GetSeriesValueMarkerBoundingBox(new Point(0.75, 0));
+			Assert.Equal(0, marker.Top + marker.Height / 2);
 		}
 
 		[Fact]
