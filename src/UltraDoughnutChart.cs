@@ -76,6 +76,17 @@ namespace Infragistics.Win.DataVisualization
 			}
 		}
 
+		protected bool ShouldSerializeSeries()
+		{
+			return this.Series.Count > 0;
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		public void ResetSeries()
+		{
+			this.Series.Clear();
+		}
+
 		/// <summary>
 		/// Gets whether the chart is between <see cref="BeginInit"/> and <see cref="EndInit"/>.
 		/// </summary>
