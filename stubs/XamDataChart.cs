@@ -26,11 +26,50 @@ namespace Infragistics.Controls.Charts
 		}
 	}
 
-	public class AxisCollection : ObservableCollection<Axis>
+	/// <summary>
+	/// The axes or series of a chart, in order; each added one is told its chart, and each removed
+	/// one is told it has none.
+	/// </summary>
+	public class ViewerCollection<T> : ObservableCollection<T> where T : class
 	{
 		private readonly SeriesViewer _owner;
+		private readonly Action<T, SeriesViewer> _setViewer;
 
-		public AxisCollection(SeriesViewer owner) { _owner = owner; }
+		public ViewerCollection(SeriesViewer owner, Action<T, SeriesViewer> setViewer)
+		{
+			_owner = owner;
+			_setViewer = setViewer;
+		}
+
+		protected override void ClearItems()
+		{
+			foreach (T item in this) if (item != null) _setViewer(item, null);
+			base.ClearItems();
+		}
+
+		protected override void InsertItem(int index, T item)
+		{
+			base.InsertItem(index, item);
+			if (item != null) _setViewer(item, _owner);
+		}
+
+		protected override void SetItem(int index, T item)
+		{
+			if (this[index] != null) _setViewer(this[index], null);
+			base.SetItem(index, item);
+			if (item != null) _setViewer(item, _owner);
+		}
+
+		protected override void RemoveItem(int index)
+		{
+			if (this[index] != null) _setViewer(this[index], null);
+			base.RemoveItem(index);
+		}
+	}
+
+	public class AxisCollection : ViewerCollection<Axis>
+	{
+		public AxisCollection(SeriesViewer owner) : base(owner, (axis, viewer) => axis.SeriesViewer = viewer) { }
 
 		/// <summary>Raised before the axes are cleared.</summary>
 		public event EventHandler CollectionResetting;
@@ -38,60 +77,13 @@ namespace Infragistics.Controls.Charts
 		protected override void ClearItems()
 		{
 			CollectionResetting?.Invoke(this, EventArgs.Empty);
-			foreach (Axis axis in this) if (axis != null) axis.SeriesViewer = null;
 			base.ClearItems();
-		}
-
-		protected override void InsertItem(int index, Axis item)
-		{
-			base.InsertItem(index, item);
-			if (item != null) item.SeriesViewer = _owner;
-		}
-
-		protected override void SetItem(int index, Axis item)
-		{
-			if (this[index] != null) this[index].SeriesViewer = null;
-			base.SetItem(index, item);
-			if (item != null) item.SeriesViewer = _owner;
-		}
-
-		protected override void RemoveItem(int index)
-		{
-			if (this[index] != null) this[index].SeriesViewer = null;
-			base.RemoveItem(index);
 		}
 	}
 
-	public class SeriesCollection : ObservableCollection<Series>
+	public class SeriesCollection : ViewerCollection<Series>
 	{
-		private readonly SeriesViewer _owner;
-
-		public SeriesCollection(SeriesViewer owner) { _owner = owner; }
-
-		protected override void ClearItems()
-		{
-			foreach (Series series in this) if (series != null) series.SeriesViewer = null;
-			base.ClearItems();
-		}
-
-		protected override void InsertItem(int index, Series item)
-		{
-			base.InsertItem(index, item);
-			if (item != null) item.SeriesViewer = _owner;
-		}
-
-		protected override void SetItem(int index, Series item)
-		{
-			if (this[index] != null) this[index].SeriesViewer = null;
-			base.SetItem(index, item);
-			if (item != null) item.SeriesViewer = _owner;
-		}
-
-		protected override void RemoveItem(int index)
-		{
-			if (this[index] != null) this[index].SeriesViewer = null;
-			base.RemoveItem(index);
-		}
+		public SeriesCollection(SeriesViewer owner) : base(owner, (series, viewer) => series.SeriesViewer = viewer) { }
 	}
 
 	public class XamDataChart : SeriesViewer
