@@ -88,11 +88,13 @@ namespace Infragistics.Win.DataVisualization
 			{
 				return;
 			}
+			// The list is resolved first, so a refused source leaves the binding as it was.
+			IList list = dataSource == null ? null : ListBindingHelper.GetList(dataSource, dataMember) as IList;
 			this.dataSource = dataSource;
 			this.dataMember = dataMember;
 			this.Unhook();
 
-			this.List = dataSource == null ? null : ListBindingHelper.GetList(dataSource, dataMember) as IList;
+			this.List = list;
 			this.boundList = this.List as IBindingList;
 			if (this.boundList != null)
 			{

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.Drawing.Design;
 
 namespace Infragistics.Win.DataVisualization
 {
@@ -37,7 +36,6 @@ namespace Infragistics.Win.DataVisualization
 		/// <p class="body">The axis is read back from the engine, so a fragment series inside a
 		/// stacked series reports its parent's axis.</p>
 		/// </remarks>
-		[Editor("Infragistics.Win.DataVisualization.Design.AxisEditor, Fensarix.Win.v16.2.Design, Version=16.2.20162.1000, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
 		[TypeConverter(typeof(global::Infragistics.Win.DataVisualization.UltraWinDataChart.Design.AxisConverter))]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		[LocalizedCategory("LC_Behavior")]
@@ -75,7 +73,6 @@ namespace Infragistics.Win.DataVisualization
 		/// <summary>
 		/// Gets or sets the numeric axis of the values.
 		/// </summary>
-		[Editor("Infragistics.Win.DataVisualization.Design.AxisEditor, Fensarix.Win.v16.2.Design, Version=16.2.20162.1000, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
 		[TypeConverter(typeof(global::Infragistics.Win.DataVisualization.UltraWinDataChart.Design.AxisConverter))]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		[LocalizedCategory("LC_Behavior")]

@@ -27,9 +27,9 @@ namespace Infragistics.Win.DataVisualization
 		{
 		}
 
-		internal LegendBase(Infragistics.Controls.Charts.Legend legendImpl)
+		internal LegendBase(Infragistics.Controls.Charts.Legend LegendBaseImpl)
 		{
-			this._LegendImplementation = legendImpl;
+			this._LegendImplementation = LegendBaseImpl;
 			// Lets the series find this wrapper from the engine's legend.
 			this._LegendImplementation.ExternalObject = this;
 		}

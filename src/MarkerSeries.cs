@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.Drawing.Design;
 
 namespace Infragistics.Win.DataVisualization
 {
@@ -77,7 +76,6 @@ namespace Infragistics.Win.DataVisualization
 		[LocalizedCategory("LC_Appearance")]
 		[LocalizedDescription("MarkerSeries_Brush_Property")]
 		[TypeConverter(typeof(Infragistics.Win.DataVisualization.Design.BrushConverter))]
-		[Editor("Infragistics.Win.DataVisualization.Design.BrushEditor, Fensarix.Win.v16.2.Design, Version=16.2.20162.1000, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
 		public Brush Brush
 		{
 			get

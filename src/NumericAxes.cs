@@ -1,11 +1,7 @@
-using System.ComponentModel;
-
 namespace Infragistics.Win.DataVisualization
 {
 	/// <summary>
-	/// The base of the numeric axes. An unset <see cref="MinimumValue"/> or
-	/// <see cref="MaximumValue"/> (NaN) lets the axis take its range from the data of the series
-	/// on it.
+	/// The base of the numeric axes. The axis takes its range from the data of the series on it.
 	/// </summary>
 	public abstract class NumericAxisBase : Axis
 	{
@@ -25,112 +21,6 @@ namespace Infragistics.Win.DataVisualization
 			}
 		}
 
-		#region MinimumValue
-
-		/// <summary>
-		/// Gets or sets the least value of the axis; NaN takes it from the data.
-		/// </summary>
-		[DefaultValue(double.NaN)]
-		[LocalizedCategory("LC_Behavior")]
-		[LocalizedDescription("NumericAxisBase_MinimumValue_Property")]
-		public double MinimumValue
-		{
-			get
-			{
-				return this._NumericAxisBaseImplementation.MinimumValue;
-			}
-			set
-			{
-				this._NumericAxisBaseImplementation.MinimumValue = value;
-			}
-		}
-
-		/// <summary>
-		/// Gets whether the MinimumValue property should be serialized.
-		/// </summary>
-		protected bool ShouldSerializeMinimumValue()
-		{
-			return !double.IsNaN(this.MinimumValue);
-		}
-
-		/// <summary>
-		/// Resets the MinimumValue property to its default value.
-		/// </summary>
-		[EditorBrowsable(EditorBrowsableState.Advanced)]
-		public void ResetMinimumValue()
-		{
-			this.MinimumValue = double.NaN;
-		}
-
-		#endregion MinimumValue
-
-		#region MaximumValue
-
-		/// <summary>
-		/// Gets or sets the greatest value of the axis; NaN takes it from the data.
-		/// </summary>
-		[DefaultValue(double.NaN)]
-		[LocalizedCategory("LC_Behavior")]
-		[LocalizedDescription("NumericAxisBase_MaximumValue_Property")]
-		public double MaximumValue
-		{
-			get
-			{
-				return this._NumericAxisBaseImplementation.MaximumValue;
-			}
-			set
-			{
-				this._NumericAxisBaseImplementation.MaximumValue = value;
-			}
-		}
-
-		/// <summary>
-		/// Gets whether the MaximumValue property should be serialized.
-		/// </summary>
-		protected bool ShouldSerializeMaximumValue()
-		{
-			return !double.IsNaN(this.MaximumValue);
-		}
-
-		/// <summary>
-		/// Resets the MaximumValue property to its default value.
-		/// </summary>
-		[EditorBrowsable(EditorBrowsableState.Advanced)]
-		public void ResetMaximumValue()
-		{
-			this.MaximumValue = double.NaN;
-		}
-
-		#endregion MaximumValue
-
-		/// <summary>
-		/// Gets the least value the axis shows: <see cref="MinimumValue"/> when set, else the least
-		/// value of the data.
-		/// </summary>
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public double ActualMinimumValue
-		{
-			get
-			{
-				return this._NumericAxisBaseImplementation.ActualMinimumValue;
-			}
-		}
-
-		/// <summary>
-		/// Gets the greatest value the axis shows: <see cref="MaximumValue"/> when set, else the
-		/// greatest value of the data.
-		/// </summary>
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public double ActualMaximumValue
-		{
-			get
-			{
-				return this._NumericAxisBaseImplementation.ActualMaximumValue;
-			}
-		}
-
 		#endregion Properties
 
 		#region Constructor
@@ -142,19 +32,6 @@ namespace Infragistics.Win.DataVisualization
 		}
 
 		#endregion Constructor
-
-		#region Methods
-
-		/// <summary>
-		/// Restores the axis range to its default, taken from the data.
-		/// </summary>
-		public void Reset()
-		{
-			this.ResetMinimumValue();
-			this.ResetMaximumValue();
-		}
-
-		#endregion Methods
 	}
 
 	/// <summary>

@@ -27,10 +27,10 @@ namespace Infragistics.Win.DataVisualization
 		{
 		}
 
-		internal RingSeries(Infragistics.Controls.Charts.RingSeries ringSeriesImpl)
-			: base(ringSeriesImpl)
+		internal RingSeries(Infragistics.Controls.Charts.RingSeries RingSeriesImpl)
+			: base(RingSeriesImpl)
 		{
-			this._RingSeriesImplementation = ringSeriesImpl;
+			this._RingSeriesImplementation = RingSeriesImpl;
 		}
 
 		#endregion Constructor

@@ -69,7 +69,7 @@ namespace Infragistics.Win.DataVisualization
         /// Resets all properties to their default values.
         /// </summary>
         public void Reset()        {
-            // Each Reset call below writes through the matching setter, so the chart object gets
+            // Each Reset call below but ResetDashArray (which clears the list in place) writes through the matching setter, so the chart object gets
             // its default too, and brush resets also clear the stored copy.
             ResetBrush();
             ResetDashArray();

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Drawing.Design;
 
 namespace Infragistics.Win.DataVisualization
 {
@@ -129,7 +128,6 @@ namespace Infragistics.Win.DataVisualization
 		/// <summary>
 		/// Gets or sets the numeric axis of the values.
 		/// </summary>
-		[Editor("Infragistics.Win.DataVisualization.Design.AxisEditor, Fensarix.Win.v16.2.Design, Version=16.2.20162.1000, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
 		[TypeConverter(typeof(global::Infragistics.Win.DataVisualization.UltraWinDataChart.Design.AxisConverter))]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		[LocalizedCategory("LC_Behavior")]
@@ -203,7 +201,6 @@ namespace Infragistics.Win.DataVisualization
 		/// <summary>
 		/// Gets or sets the category axis along which the items lie.
 		/// </summary>
-		[Editor("Infragistics.Win.DataVisualization.Design.AxisEditor, Fensarix.Win.v16.2.Design, Version=16.2.20162.1000, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
 		[TypeConverter(typeof(global::Infragistics.Win.DataVisualization.UltraWinDataChart.Design.AxisConverter))]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		[LocalizedCategory("LC_Behavior")]

@@ -13,9 +13,9 @@ namespace Infragistics.Win.DataVisualization
 		#region Members
 
 		private Infragistics.Controls.Charts.XamDataChart _UltraDataChartImplementation;
-		private AxesCollection _axes;
-		private SeriesCollection _series;
-		private bool _isInitializing;
+		private AxesCollection axes;
+		private SeriesCollection series;
+		private bool isInitializing;
 
 		#endregion Members
 
@@ -29,8 +29,8 @@ namespace Infragistics.Win.DataVisualization
 			this._UltraDataChartImplementation = new Infragistics.Controls.Charts.XamDataChart();
 			// Lets engine objects find their wrapper.
 			this._UltraDataChartImplementation.ExternalObject = this;
-			this._axes = new AxesCollection(this._UltraDataChartImplementation);
-			this._series = new SeriesCollection(this._UltraDataChartImplementation);
+			this.axes = new AxesCollection(this._UltraDataChartImplementation);
+			this.series = new SeriesCollection(this._UltraDataChartImplementation);
 			this.UpdateViewport();
 		}
 
@@ -56,7 +56,7 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				return this._axes;
+				return this.axes;
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				return this._series;
+				return this.series;
 			}
 		}
 
@@ -104,7 +104,7 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				return this._isInitializing;
+				return this.isInitializing;
 			}
 		}
 
@@ -119,7 +119,7 @@ namespace Infragistics.Win.DataVisualization
 		/// </summary>
 		public void BeginInit()
 		{
-			this._isInitializing = true;
+			this.isInitializing = true;
 		}
 
 		/// <summary>
@@ -128,7 +128,7 @@ namespace Infragistics.Win.DataVisualization
 		/// </summary>
 		public void EndInit()
 		{
-			this._isInitializing = false;
+			this.isInitializing = false;
 			foreach (Axis axis in this.Axes)
 			{
 				if (axis != null)

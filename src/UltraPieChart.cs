@@ -14,7 +14,7 @@ namespace Infragistics.Win.DataVisualization
 	{
 		#region Members
 
-		private Infragistics.Controls.Charts.XamPieChart _XamPieChartImplementation;
+		private Infragistics.Controls.Charts.XamPieChart _UltraPieChartImplementation;
 		private BoundListManager boundListManager;
 		private bool isDataBound;
 
@@ -27,12 +27,12 @@ namespace Infragistics.Win.DataVisualization
 		/// </summary>
 		public UltraPieChart()
 		{
-			this._XamPieChartImplementation = new Infragistics.Controls.Charts.XamPieChart();
-			this._XamPieChartImplementation.ExternalObject = this;
-			this._XamPieChartImplementation.SelectedItemChanging += this.Implementation_SelectedItemChanging;
-			this._XamPieChartImplementation.SelectedItemChanged += this.Implementation_SelectedItemChanged;
-			this._XamPieChartImplementation.SelectedItemsChanging += this.Implementation_SelectedItemsChanging;
-			this._XamPieChartImplementation.SelectedItemsChanged += this.Implementation_SelectedItemsChanged;
+			this._UltraPieChartImplementation = new Infragistics.Controls.Charts.XamPieChart();
+			this._UltraPieChartImplementation.ExternalObject = this;
+			this._UltraPieChartImplementation.SelectedItemChanging += this.Implementation_SelectedItemChanging;
+			this._UltraPieChartImplementation.SelectedItemChanged += this.Implementation_SelectedItemChanged;
+			this._UltraPieChartImplementation.SelectedItemsChanging += this.Implementation_SelectedItemsChanging;
+			this._UltraPieChartImplementation.SelectedItemsChanged += this.Implementation_SelectedItemsChanged;
 			this.UpdateViewport();
 		}
 
@@ -44,7 +44,7 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				return this._XamPieChartImplementation;
+				return this._UltraPieChartImplementation;
 			}
 		}
 

@@ -99,13 +99,25 @@ namespace Infragistics.Controls.Charts
 
 	public class CustomIndicator : StrategyBasedIndicator
 	{
-		public FinancialEventHandler Indicator { get; set; }
-		public FinancialEventHandler BasedOnColumns { get; set; }
+		private FinancialEventHandler _indicator, _basedOnColumns;
+
+		/// <summary>Giving it a handler recomputes the items there are, as setting a period does.</summary>
+		public FinancialEventHandler Indicator
+		{
+			get { return _indicator; }
+			set { if (Set(ref _indicator, value) && Items.Count > 0) NotifyDataChanged(); }
+		}
+
+		public FinancialEventHandler BasedOnColumns
+		{
+			get { return _basedOnColumns; }
+			set { if (Set(ref _basedOnColumns, value) && Items.Count > 0) NotifyDataChanged(); }
+		}
 
 		protected override void Compute(FinancialEventArgs args)
 		{
-			BasedOnColumns?.Invoke(this, args);
-			Indicator?.Invoke(this, args);
+			_basedOnColumns?.Invoke(this, args);
+			_indicator?.Invoke(this, args);
 		}
 	}
 

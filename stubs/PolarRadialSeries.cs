@@ -97,12 +97,14 @@ namespace Infragistics.Controls.Charts
 			return AngleAxis == null ? double.NaN : AngleAxis.GetUnscaledAngle(GetAngleFromWorld(world));
 		}
 
-		/// <summary>The item whose angle is nearest the point's, going round past the last item to the first; -1 without one.</summary>
+		/// <summary>The item of the category whose angle is nearest the point's, going round past the last
+		/// category to the first; -1 without an axis, or where the category has no item.</summary>
 		public override int GetItemIndex(Point world)
 		{
 			double exact = GetExactItemIndex(world);
-			if (double.IsNaN(exact) || Items.Count == 0) return -1;
-			return (int)Math.Round(exact) % Items.Count;
+			if (double.IsNaN(exact) || AngleAxis.ItemsCount == 0) return -1;
+			int index = (int)Math.Round(exact) % AngleAxis.ItemsCount;
+			return index < Items.Count ? index : -1;
 		}
 	}
 

@@ -1,6 +1,7 @@
 // Engine stand-in: the fragments of a stacked series and the visual series that draw them. A
-// fragment's Actual values are its own setting, or its parent's while its own is at the default
-// (unset); the visual series (column, bar, area) know their parent and hit-test through it.
+// fragment's Actual brush and marker type are its own setting, or its parent's while its own is
+// unset; its other Actual values are its own settings. The visual series (column, bar, area) know
+// their parent and hit-test through it.
 // Nothing is drawn.
 using System;
 using System.Collections.Generic;
@@ -76,35 +77,33 @@ namespace Infragistics.Controls.Charts
 
 		public Brush ParentOrLocalBrush { get { return Resolve(Brush, null, p => p.Brush); } }
 		public Brush ActualBrush { get { return ParentOrLocalBrush; } }
-		public Brush ActualOutline { get { return Resolve(Outline, null, p => p.Outline); } }
-		public Brush ActualMarkerBrush { get { return Resolve(MarkerBrush, null, p => p.MarkerBrush); } }
-		public Brush ActualMarkerOutline { get { return Resolve(MarkerOutline, null, p => p.MarkerOutline); } }
 		public MarkerType ActualMarkerType { get { return Resolve(MarkerType, MarkerType.Unset, p => p.MarkerType); } }
-		public double ActualThickness { get { return Resolve(Thickness, 1.5, p => p.Thickness); } }
-		public double ActualOpacity { get { return Resolve(Opacity, 1.0, p => p.Opacity); } }
-		public double ActualRadiusX { get { return Resolve(RadiusX, 2.0, p => p.RadiusX); } }
-		public double ActualRadiusY { get { return Resolve(RadiusY, 2.0, p => p.RadiusY); } }
-		public double ActualAreaFillOpacity { get { return Resolve(AreaFillOpacity, double.NaN, p => p.AreaFillOpacity); } }
-		public PenLineCap ActualDashCap { get { return Resolve(DashCap, PenLineCap.Flat, p => p.DashCap); } }
-		public PenLineCap ActualStartCap { get { return Resolve(StartCap, PenLineCap.Round, p => p.StartCap); } }
-		public PenLineCap ActualEndCap { get { return Resolve(EndCap, PenLineCap.Round, p => p.EndCap); } }
-		public Visibility ActualVisibility { get { return Resolve(Visibility, Visibility.Visible, p => p.Visibility); } }
-		public Visibility ActualLegendItemVisibility { get { return Resolve(LegendItemVisibility, Visibility.Visible, p => p.LegendItemVisibility); } }
-		public bool ActualShowDefaultTooltip { get { return Resolve(ShowDefaultTooltip, false, p => p.ShowDefaultTooltip); } }
 
-		/// <summary>The local dashes when there are any; else the parent's.</summary>
-		public DoubleCollection ActualDashArray
-		{
-			get { return ParentSeries != null && (DashArray == null || DashArray.Count == 0) ? ParentSeries.DashArray : DashArray; }
-		}
+		// The parent has no other appearance settings: each of these is the fragment's own, which
+		// holds the engine default while unset.
+		public Brush ActualOutline { get { return Outline; } }
+		public Brush ActualMarkerBrush { get { return MarkerBrush; } }
+		public Brush ActualMarkerOutline { get { return MarkerOutline; } }
+		public double ActualThickness { get { return Thickness; } }
+		public double ActualOpacity { get { return Opacity; } }
+		public double ActualRadiusX { get { return RadiusX; } }
+		public double ActualRadiusY { get { return RadiusY; } }
+		public double ActualAreaFillOpacity { get { return AreaFillOpacity; } }
+		public PenLineCap ActualDashCap { get { return DashCap; } }
+		public PenLineCap ActualStartCap { get { return StartCap; } }
+		public PenLineCap ActualEndCap { get { return EndCap; } }
+		public DoubleCollection ActualDashArray { get { return DashArray; } }
+		public Visibility ActualVisibility { get { return Visibility; } }
+		public Visibility ActualLegendItemVisibility { get { return LegendItemVisibility; } }
+		public bool ActualShowDefaultTooltip { get { return ShowDefaultTooltip; } }
 
-		// A fragment has no shadow settings of its own: they are the parent's.
-		public bool ActualIsDropShadowEnabled { get { return ParentSeries != null && ParentSeries.IsDropShadowEnabled; } }
-		public bool ActualUseSingleShadow { get { return ParentSeries != null && ParentSeries.UseSingleShadow; } }
-		public double ActualShadowBlur { get { return ParentSeries != null ? ParentSeries.ShadowBlur : 0; } }
-		public double ActualShadowOffsetX { get { return ParentSeries != null ? ParentSeries.ShadowOffsetX : 0; } }
-		public double ActualShadowOffsetY { get { return ParentSeries != null ? ParentSeries.ShadowOffsetY : 0; } }
-		public Color ActualShadowColor { get { return ParentSeries != null ? ParentSeries.ShadowColor : default(Color); } }
+		// A fragment has no shadow of its own, and the parent none to give: the engine defaults.
+		public bool ActualIsDropShadowEnabled { get { return false; } }
+		public bool ActualUseSingleShadow { get { return false; } }
+		public double ActualShadowBlur { get { return 0; } }
+		public double ActualShadowOffsetX { get { return 0; } }
+		public double ActualShadowOffsetY { get { return 0; } }
+		public Color ActualShadowColor { get { return default(Color); } }
 	}
 
 	/// <summary>A category series with categories along X and values along Y.</summary>

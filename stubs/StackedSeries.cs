@@ -100,41 +100,6 @@ namespace Infragistics.Controls.Charts
 
 		public event EventHandler<StackedSeriesCreatedEventArgs> SeriesCreated;
 
-		#region What a fragment takes when its own setting is unset
-
-		private Brush _outline, _markerBrush, _markerOutline;
-		private double _thickness = 1.5, _opacity = 1.0, _radiusX = 2.0, _radiusY = 2.0, _areaFillOpacity = double.NaN;
-		private PenLineCap _dashCap = PenLineCap.Flat, _startCap = PenLineCap.Round, _endCap = PenLineCap.Round;
-		private DoubleCollection _dashArray;
-		private Visibility _visibility, _legendItemVisibility;
-		private bool _showDefaultTooltip, _isDropShadowEnabled, _useSingleShadow;
-		private double _shadowBlur, _shadowOffsetX, _shadowOffsetY;
-		private Color _shadowColor;
-
-		public Brush Outline { get { return _outline; } set { Set(ref _outline, value); } }
-		public Brush MarkerBrush { get { return _markerBrush; } set { Set(ref _markerBrush, value); } }
-		public Brush MarkerOutline { get { return _markerOutline; } set { Set(ref _markerOutline, value); } }
-		public double Thickness { get { return _thickness; } set { Set(ref _thickness, value); } }
-		public double Opacity { get { return _opacity; } set { Set(ref _opacity, value); } }
-		public double RadiusX { get { return _radiusX; } set { Set(ref _radiusX, value); } }
-		public double RadiusY { get { return _radiusY; } set { Set(ref _radiusY, value); } }
-		public double AreaFillOpacity { get { return _areaFillOpacity; } set { Set(ref _areaFillOpacity, value); } }
-		public PenLineCap DashCap { get { return _dashCap; } set { Set(ref _dashCap, value); } }
-		public PenLineCap StartCap { get { return _startCap; } set { Set(ref _startCap, value); } }
-		public PenLineCap EndCap { get { return _endCap; } set { Set(ref _endCap, value); } }
-		public DoubleCollection DashArray { get { return _dashArray; } set { Set(ref _dashArray, value); } }
-		public Visibility Visibility { get { return _visibility; } set { Set(ref _visibility, value); } }
-		public Visibility LegendItemVisibility { get { return _legendItemVisibility; } set { Set(ref _legendItemVisibility, value); } }
-		public bool ShowDefaultTooltip { get { return _showDefaultTooltip; } set { Set(ref _showDefaultTooltip, value); } }
-		public bool IsDropShadowEnabled { get { return _isDropShadowEnabled; } set { Set(ref _isDropShadowEnabled, value); } }
-		public bool UseSingleShadow { get { return _useSingleShadow; } set { Set(ref _useSingleShadow, value); } }
-		public double ShadowBlur { get { return _shadowBlur; } set { Set(ref _shadowBlur, value); } }
-		public double ShadowOffsetX { get { return _shadowOffsetX; } set { Set(ref _shadowOffsetX, value); } }
-		public double ShadowOffsetY { get { return _shadowOffsetY; } set { Set(ref _shadowOffsetY, value); } }
-		public Color ShadowColor { get { return _shadowColor; } set { Set(ref _shadowColor, value); } }
-
-		#endregion
-
 		#region Generated fragments
 
 		protected override void OnDataChanged()

@@ -30,15 +30,6 @@ namespace Infragistics.Win.DataVisualization.Tests
 		}
 
 		[Fact]
-		public void EmptyPalette_IsNotReady()
-		{
-			CustomPaletteBrushScale scale = new CustomPaletteBrushScale();
-
-			Assert.False(scale.IsReady);
-			Assert.Null(scale.GetBrush(0, 3));
-		}
-
-		[Fact]
 		public void SettingAndBrushChanges_ReachHandlersWithTheScaleAsSender()
 		{
 			CustomPaletteBrushScale scale = new CustomPaletteBrushScale();

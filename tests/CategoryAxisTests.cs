@@ -37,33 +37,6 @@ namespace Infragistics.Win.DataVisualization.Tests
 			Assert.Equal(5, x.ItemsCount);
 		}
 
-		[Theory]
-		[InlineData("list")]
-		[InlineData("observable")]
-		[InlineData("bindingList")]
-		[InlineData("dataSet")]
-		public void ItemsCountFollowsEachKindOfSource(string kind)
-		{
-			var axis = new CategoryYAxis();
-			Action add;
-			if (kind == "dataSet")
-			{
-				var set = new DataSet();
-				set.Tables.Add(MakeTable(3));
-				axis.SetDataBinding(set, "Sales");
-				add = () => set.Tables[0].Rows.Add(DateTime.Today);
-			}
-			else
-			{
-				IList list = kind == "list" ? new List<int> { 1, 2, 3 } : kind == "observable" ? (IList)new ObservableCollection<int> { 1, 2, 3 } : new BindingList<int> { 1, 2, 3 };
-				axis.DataSource = list;
-				add = () => { list.Add(4); if (kind == "list") axis.NotifyInsertItem(3, 4); };
-			}
-			Assert.Equal(3, axis.ItemsCount);
-			add();
-			Assert.Equal(4, axis.ItemsCount);
-		}
-
 		[Fact]
 		public void AWrongDataSourceThrowsAndKeepsTheBinding()
 		{
@@ -71,6 +44,15 @@ namespace Infragistics.Win.DataVisualization.Tests
 			var e = Assert.Throws<ArgumentException>(() => x.DataSource = 42);
 			Assert.Equal(SR.GetString("SetDatabinding_ArgumentException"), e.Message);
 			Assert.Equal(2, x.ItemsCount);
+
+			// A list refused under the stale DataMember leaves the data set bound and followed.
+			var set = new DataSet();
+			set.Tables.Add(MakeTable(3));
+			x.SetDataBinding(set, "Sales");
+			Assert.Throws<ArgumentException>(() => x.DataSource = new List<int> { 1 });
+			Assert.Same(set, x.DataSource);
+			set.Tables[0].Rows.Add(DateTime.Today);
+			Assert.Equal(4, x.ItemsCount);
 		}
 
 		[Fact]

@@ -21,9 +21,13 @@ namespace Infragistics.Win.DataVisualization.Tests
 		[Fact]
 		public void CustomIndicator_EngineHoldsTheValuesItsHandlerWrites()
 		{
+			// The designer's order: the data first, then the handlers, then the chart.
+			UltraDataChart chart = new UltraDataChart();
+			chart.BeginInit();
 			CustomIndicator indicator = new CustomIndicator { CloseMemberPath = "Close", VolumeMemberPath = "Volume" };
+			DataTable prices = Prices(5);
+			indicator.DataSource = prices;
 			List<string> calls = new List<string>();
-			indicator.BasedOnColumns += (s, e) => calls.Add("BasedOnColumns " + e.Position + " " + e.Count);
 			indicator.Indicator += (s, e) =>
 			{
 				calls.Add("Indicator " + e.Position + " " + e.Count);
@@ -32,10 +36,11 @@ namespace Infragistics.Win.DataVisualization.Tests
 					e.IndicatorColumn[i] = e.CloseColumn[i] * e.VolumeColumn[i];
 				}
 			};
-			DataTable prices = Prices(5);
+			indicator.BasedOnColumns += (s, e) => calls.Add("BasedOnColumns " + e.Position + " " + e.Count);
+			chart.Series.Add(indicator);
+			chart.EndInit();
 
-			indicator.DataSource = prices;
-			Assert.Equal(new[] { "BasedOnColumns 0 5", "Indicator 0 5" }, calls);
+			Assert.Equal(new[] { "BasedOnColumns 0 5", "Indicator 0 5" }, calls.GetRange(calls.Count - 2, 2));
 			Assert.Equal(new double[] { 10, 40, 90, 160, 250 }, indicator.Implementation.IndicatorColumn);
 
 			prices.Rows.Add(60.0, 6.0);

@@ -31,14 +31,14 @@ namespace Infragistics.Win.DataVisualization.Tests
 		{
 			var chart = new UltraDataChart { Width = 400, Height = 400 };
 			var data = ScatterTests.Points();
-			var angle = new NumericAngleAxis { MinimumValue = 0, MaximumValue = 8 };
+			var angle = new NumericAngleAxis();
 			var radius = new NumericRadiusAxis();
 			var polar = new PolarScatterSeries { AngleAxis = angle, RadiusAxis = radius, AngleMemberPath = "X", RadiusMemberPath = "Y", DataSource = data };
 			chart.Axes.Add(angle);
 			chart.Axes.Add(radius);
 			chart.Series.Add(polar);
 
-			// Item 1 is at a quarter turn (2 of 0..8) and half the radius (30 of 10..50): world (0.5, 0.75).
+			// Item 1 is at a quarter turn (2 of 1..5) and half the radius (30 of 10..50): world (0.5, 0.75).
 			Assert.Same(data[1], polar.GetItem(new Point(0.52, 0.74)));
 			Assert.True(polar.CanUseAsRadiusAxis(radius));
 			Assert.False(polar.CanUseAsRadiusAxis(angle));

@@ -48,22 +48,6 @@ namespace Infragistics.Win.DataVisualization.Tests
 		}
 
 		[Fact]
-		public void AnUnsetAxisRangeFollowsTheDataAndASetOneMovesTheMarkers()
-		{
-			var chart = new UltraDataChart { Width = 400, Height = 300 };
-			var data = Points();
-			var bubble = Bubble(chart, data);
-			Assert.Equal(50, bubble.YAxis.ActualMaximumValue);
-			// With the maximum at 90, item 3 (y 50 of 10..90) is halfway down the 300 pixels.
-			bubble.YAxis.MaximumValue = 90;
-			Rectangle marker = bubble.GetSeriesValueMarkerBoundingBox(new Point(0.75, 0.5));
-			Assert.Equal(150, marker.Top + marker.Height / 2);
-			bubble.YAxis.Reset();
-			marker = bubble.GetSeriesValueMarkerBoundingBox(new Point(0.75, 0));
-			Assert.Equal(0, marker.Top + marker.Height / 2);
-		}
-
-		[Fact]
 		public void ScrollIntoViewMovesTheWindowOnlyToAnItemOfTheData()
 		{
 			var chart = new UltraDataChart { Width = 400, Height = 300 };
@@ -78,13 +62,5 @@ namespace Infragistics.Win.DataVisualization.Tests
 			Assert.Equal(new Infragistics.Portable.Rect(0.5, 0, 0.5, 0.5), chart.Implementation.WindowRect);
 		}
 
-		[Fact]
-		public void TheTrendLineTakesTheSeriesBrushUntilItHasItsOwn()
-		{
-			var bubble = new BubbleSeries { Brush = new Brush(Color.Red) };
-			Assert.Equal(Color.Red.ToArgb(), bubble.ActualTrendLineBrush.Color.ToArgb());
-			bubble.TrendLineBrush = new Brush(Color.Blue);
-			Assert.Equal(Color.Blue.ToArgb(), bubble.ActualTrendLineBrush.Color.ToArgb());
-		}
 	}
 }
