@@ -20,7 +20,8 @@ namespace Infragistics.Controls.Charts
 		/// </summary>
 		internal double GetFraction(double value)
 		{
-			double min = DataValues().DefaultIfEmpty(double.NaN).Min(), max = DataValues().DefaultIfEmpty(double.NaN).Max();
+			double[] values = DataValues().DefaultIfEmpty(double.NaN).ToArray();
+			double min = values.Min(), max = values.Max();
 			if (double.IsNaN(value) || !(max >= min)) return double.NaN;
 			double fraction = max > min ? (value - min) / (max - min) : 0.5;
 			return IsInverted ? 1 - fraction : fraction;
