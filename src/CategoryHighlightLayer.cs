@@ -67,8 +67,8 @@ namespace Infragistics.Win.DataVisualization
 		/// </summary>
 		public void Reset()
 		{
-			// TargetAxis is reset last, through ResetInternal; TargetAxisId has no reset and keeps
-			// whatever was stored in the field.
+			// TargetAxis is reset last, through ResetInternal; clearing it clears the id stored
+			// for TargetAxisId too.
 			this.ResetUseInterpolation();
 			this.ResetBandHighlightWidth();
 			this.ResetInternal();
@@ -181,6 +181,7 @@ namespace Infragistics.Win.DataVisualization
 				if (this._targetAxis == null)
 				{
 					this._CategoryHighlightLayerImplementation.TargetAxis = null;
+					this._targetAxisId = Guid.Empty;
 				}
 				else
 				{

@@ -64,7 +64,7 @@ namespace Infragistics.Win.DataVisualization
 		/// </summary>
 		public void Reset()
 		{
-			// The series link is cleared last; TargetSeriesId's stored field is not reset.
+			// The series link is cleared last, and TargetSeriesId's stored field with it.
 			this.ResetUseInterpolation();
 			this.ResetHighlightType();
 			this.ResetBandHighlightWidth();
@@ -258,6 +258,7 @@ namespace Infragistics.Win.DataVisualization
 				if (this._targetSeries == null)
 				{
 					this._CategoryItemHighlightLayerImplementation.TargetSeries = null;
+					this._targetSeriesId = Guid.Empty;
 				}
 				else
 				{

@@ -62,8 +62,8 @@ namespace Infragistics.Win.DataVisualization
 		/// </summary>
 		public void Reset()
 		{
-			// The axis link is cleared last through ResetInternal; the stored id is left
-			// unchanged.
+			// The axis link is cleared last through ResetInternal, which clears the stored id
+			// too.
 			this.ResetUseInterpolation();
 			this.ResetInternal();
 		}
@@ -157,6 +157,7 @@ namespace Infragistics.Win.DataVisualization
 				if (this._targetAxis == null)
 				{
 					this._CategoryToolTipLayerImplementation.TargetAxis = null;
+					this._targetAxisId = Guid.Empty;
 				}
 				else
 				{

@@ -65,8 +65,8 @@ namespace Infragistics.Win.DataVisualization
 		/// </summary>
 		public void Reset()
 		{
-			// The series link is cleared last through ResetInternal; the stored id field is not
-			// reset.
+			// The series link is cleared last through ResetInternal, which clears the stored id
+			// too.
 			this.ResetUseInterpolation();
 			this.ResetVerticalLineVisibility();
 			this.ResetHorizontalLineVisibility();
@@ -269,6 +269,7 @@ namespace Infragistics.Win.DataVisualization
 				if (this._targetSeries == null)
 				{
 					this._CrosshairLayerImplementation.TargetSeries = null;
+					this._targetSeriesId = Guid.Empty;
 				}
 				else
 				{

@@ -183,6 +183,7 @@ namespace Infragistics.Win.DataVisualization
 				if (null == _targetSeries)
 				{
 					_ItemToolTipLayerImplementation.TargetSeries = null;
+					_targetSeriesId = System.Guid.Empty;
 				}
 				else
 				{
@@ -269,8 +270,7 @@ namespace Infragistics.Win.DataVisualization
 		private void ResetInternal()
 		{
 			
-			// Clearing TargetSeries does not clear _targetSeriesId; TargetSeriesId then falls back
-			// to the stored id.
+			// Clearing TargetSeries clears _targetSeriesId too, so no stale id is serialized.
 			this.ResetTargetSeries();
 			
 		}

@@ -70,14 +70,20 @@ namespace Infragistics.Win.DataVisualization
         /// </summary>
         public void Dispose()
         {
-            // Only the style subscriptions are released; tooltip objects and the BoundListManager
-            // are left as they are.
+            // The style subscriptions, the BoundListManager's hooks and the tooltip objects are
+            // released.
             if (this.selectedStyle != null)
                 this.selectedStyle.PropertyChanged -= new PropertyChangedEventHandler(SelectedStyle_PropertyChanged);
             if (this.leaderLineStyle != null)
                 this.leaderLineStyle.PropertyChanged -= new PropertyChangedEventHandler(LeaderStyle_PropertyChanged);
             if (this.othersCategoryStyle != null)
                 this.othersCategoryStyle.PropertyChanged -= new PropertyChangedEventHandler(OthersCategoryStyle_PropertyChanged);
+            if (this.boundListManager != null)
+                this.boundListManager.Dispose();
+            if (this.tooltipContainer != null)
+                this.tooltipContainer.Destroy();
+            if (this.tooltipContent != null)
+                this.tooltipContent.Destroy();
         }
         #endregion
         #endregion // Base Class Overrides

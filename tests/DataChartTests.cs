@@ -75,6 +75,13 @@ namespace Infragistics.Win.DataVisualization.Tests
 			Assert.Same(x.Implementation, categoryTip.Implementation.TargetAxis);
 			Assert.Same(crosshair.Implementation, itemTip.Implementation.TargetSeries);
 			Assert.Same(highlight.Implementation, crosshair.Implementation.TargetSeries);
+
+			crosshair.TargetSeries = null;
+			itemTip.ResetTargetSeries();
+			highlight.Reset();
+			Assert.Equal(Guid.Empty, crosshair.TargetSeriesId);
+			Assert.Equal(Guid.Empty, itemTip.TargetSeriesId);
+			Assert.Equal(Guid.Empty, highlight.TargetAxisId);
 		}
 	}
 }
