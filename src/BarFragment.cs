@@ -64,7 +64,8 @@ namespace Infragistics.Win.DataVisualization
 		/// </summary>
 		[SuppressMessage("c:e!EndElementContentRule", "CSE0003:Code elements should not have blank lines (whitespace) at the start of their body")]
 		public void Reset()
-		{this.ResetInternal();
+		{
+			this.ResetInternal();
 		}
 
 		/// <summary>

@@ -64,7 +64,8 @@ namespace Infragistics.Win.DataVisualization
 		/// </summary>
 		[SuppressMessage("c:e!EndElementContentRule", "CSE0003:Code elements should not have blank lines (whitespace) at the start of their body")]
 		public void Reset()
-		{this.ResetRadiusX();
+		{
+			this.ResetRadiusX();
 			// Both radii are reset first, then the axes through ResetInternal.
 			this.ResetRadiusY();
 			// ResetInternal is private, so BarFragment.Reset calls its own copy and does not reset
@@ -105,7 +106,7 @@ namespace Infragistics.Win.DataVisualization
 		{
 			// 2.0 is the default restored by ResetRadiusX; the two must stay equal, or a reset
 			// value would still be serialized.
-			return (2.0 != this.RadiusX);
+			return this.RadiusX != 2.0;
 		}
 	
 		/// <summary>
@@ -150,7 +151,7 @@ namespace Infragistics.Win.DataVisualization
 		protected bool ShouldSerializeRadiusY()
 		{
 			// 2.0 is the default restored by ResetRadiusY; the two must stay equal.
-			return (2.0 != this.RadiusY);
+			return this.RadiusY != 2.0;
 		}
 	
 		/// <summary>

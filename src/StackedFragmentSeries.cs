@@ -41,26 +41,33 @@ namespace Infragistics.Win.DataVisualization
         /// straight through to it.
         /// </summary>
         Infragistics.Controls.Charts.StackedFragmentSeries _StackedFragmentSeriesImplementation;
-        internal Infragistics.Controls.Charts.StackedFragmentSeries Implementation        {            get { return _StackedFragmentSeriesImplementation; }        }
+        internal Infragistics.Controls.Charts.StackedFragmentSeries Implementation
+        {
+            get { return _StackedFragmentSeriesImplementation; }
+        }
         #endregion // Implementation
 
         #region Constructor
         /// <summary>
         /// Initializes a new instance of the <b>StackedFragmentSeries</b> class.
         /// </summary>
-        public StackedFragmentSeries()        : this(new Infragistics.Controls.Charts.StackedFragmentSeries())        {
+        public StackedFragmentSeries()
+            : this(new Infragistics.Controls.Charts.StackedFragmentSeries())
+        {
         }
 
         /// <summary>
         /// Both constructors end here, so the back link to this wrapper is set on every fragment,
         /// including one built around an existing chart object.
         /// </summary>
-        internal StackedFragmentSeries(Infragistics.Controls.Charts.StackedFragmentSeries StackedFragmentSeriesImpl)		{
+        internal StackedFragmentSeries(Infragistics.Controls.Charts.StackedFragmentSeries StackedFragmentSeriesImpl)
+		{
             _StackedFragmentSeriesImplementation = StackedFragmentSeriesImpl;
 
             // Runs after the field is set, since it reaches the chart object through
             // Implementation.
-            OnCreateStackedFragmentSeries();		}
+            OnCreateStackedFragmentSeries();
+		}
         #endregion // Constructor
 
         #region Methods
@@ -68,7 +75,8 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>
         /// Resets all properties to their default values.
         /// </summary>
-        public void Reset()        {
+        public void Reset()
+        {
             // Each Reset call below but ResetDashArray (which clears the list in place) writes through the matching setter, so the chart object gets
             // its default too, and brush resets also clear the stored copy.
             ResetBrush();
@@ -1316,7 +1324,31 @@ namespace Infragistics.Win.DataVisualization
         /// Occurs when the tooltip content is about to be rendered.        
         /// </summary>        
         [LocalizedDescription("TooltipContentUpdating_Event")]        
-        public event ChartTooltipContentHandler TooltipContentUpdating		{			add			{				_tooltipContentUpdating += value;				if (_tooltipContentUpdating != null)				{					_tooltipContent.GetContent = _tooltipContentUpdating;					Implementation.ToolTip = _tooltipContent;				}			}			remove			{				_tooltipContentUpdating -= value;				if (_tooltipContentUpdating == null)				{					_tooltipContent.GetContent = null;					Implementation.ToolTip = null;				}				else				{					_tooltipContent.GetContent = _tooltipContentUpdating;				}			}		}
+        public event ChartTooltipContentHandler TooltipContentUpdating
+		{
+			add
+			{
+				_tooltipContentUpdating += value;
+				if (_tooltipContentUpdating != null)
+				{
+					_tooltipContent.GetContent = _tooltipContentUpdating;
+					Implementation.ToolTip = _tooltipContent;
+				}
+			}
+			remove
+			{
+				_tooltipContentUpdating -= value;
+				if (_tooltipContentUpdating == null)
+				{
+					_tooltipContent.GetContent = null;
+					Implementation.ToolTip = null;
+				}
+				else
+				{
+					_tooltipContent.GetContent = _tooltipContentUpdating;
+				}
+			}
+		}
         #endregion // Public
 
         #endregion // Events
