@@ -543,9 +543,9 @@ namespace Infragistics.Win.DataVisualization
             set
             {
 
-                // The value is converted through int, so the wrapper's TrendLineType enum and the
+                // The value is converted by number, so the wrapper's TrendLineType enum and the
                 // engine's TrendLineType enum must keep identical numeric values.
-                _PolarBaseImplementation.TrendLineType = (Controls.Charts.TrendLineType)(int)value;
+                _PolarBaseImplementation.TrendLineType = (Controls.Charts.TrendLineType)value;
             }
         }
 

@@ -348,19 +348,19 @@ namespace Infragistics.Win.DataVisualization
 			{
 				// Reference comparison: setting the same brush instance again skips reconverting
 				// it for the engine.
-				if ((object)value != (object)this._TrendLineBrush)
+				if (value != this._TrendLineBrush)
 				{
 					this._TrendLineBrush = value;
 					// The forms brush is converted into an engine brush each time it changes; null
 					// passes through as null.
-					this.Implementation.TrendLineBrush = (((object)this._TrendLineBrush == null) ? null : Brush.ToBrush(this._TrendLineBrush));
+					this.Implementation.TrendLineBrush = this._TrendLineBrush == null ? null : Brush.ToBrush(this._TrendLineBrush);
 				}
 			}
 		}
 
 		protected bool ShouldSerializeTrendLineBrush()
 		{
-			return (object)this.TrendLineBrush != null;
+			return this.TrendLineBrush != null;
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
